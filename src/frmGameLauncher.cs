@@ -68,16 +68,19 @@ namespace GameLauncher
             }
 
             // The saved index is a position in this enumeration order, so a different mode list
-            // can map it to another resolution.
-            cmbResolution.SelectedIndex = (int) currentKey.GetValue ("Resolution", 0);
+            // can map it to another resolution; an index past the end of the list falls back to
+            // the first.
+            int resolution = (int) currentKey.GetValue ("Resolution", 0);
+            cmbResolution.SelectedIndex = resolution < cmbResolution.Items.Count ? resolution : 0;
             cmbAntialiasing.SelectedIndex = (int) currentKey.GetValue ("AntiAliasing", 1);
             // SetValue stores a bool as the text "True" or "False", which is why these values are
             // read back as strings and parsed.
             chkFullscreen.Checked = bool.Parse ((string) currentKey.GetValue ("Fullscreen", "True"));
             chkVSync.Checked = bool.Parse ((string) currentKey.GetValue ("VSync", "True"));
 
-            // Getting language from registry
-            strCulture = Program.GetStringRegistryValue ("Language", strCulture);
+            // Getting language from registry: the launcher's saved choice, else the game's own value
+            strCulture = (string) currentKey.GetValue ("Language", Program.GetStringRegistryValue ("Language", strCulture));
+            currentKey.Close ();
 
             // Finding selected language code position
             for (int i = 0; i < LocalTags.Length; i++)
@@ -89,8 +92,13 @@ namespace GameLauncher
                 }
             }
 
-            // If a tag matched, the SelectedIndexChanged handler has already run this once; the
-            // call also covers the case where nothing matched.
+            // A tag that is not in LocalTags selects English.
+            if (cmbLanguage.SelectedIndex == -1)
+            {
+                cmbLanguage.SelectedIndex = 0;
+            }
+
+            // The SelectedIndexChanged handler has already run this once.
             GlobalizeApp ();
         }
 
@@ -132,6 +140,8 @@ namespace GameLauncher
             currentKey.SetValue ("AntiAliasing", cmbAntialiasing.SelectedIndex);
             currentKey.SetValue ("Fullscreen", chkFullscreen.Checked);
             currentKey.SetValue ("VSync", chkVSync.Checked);
+            currentKey.SetValue ("Language", strCulture);
+            currentKey.Close ();
 
             Process game = new Process ();
             int width = ((PackagedDisplayMode) cmbResolution.SelectedItem).displayMode.Width;

@@ -57,6 +57,8 @@ namespace GameLauncher.Tests
         [Fact]
         public void StartListsEachScreenSizeOnceAndShowsDefaultsInEnglish ()
         {
+            // A saved size past the end of the list falls back to the first.
+            Registry.CurrentUser.CreateSubKey (LauncherKey + "\\JASF").SetValue ("Resolution", 99);
             using (frmGameLauncher form = Open ())
             {
                 ComboBox resolution = Find<ComboBox> (form, "cmbResolution");
@@ -113,6 +115,7 @@ namespace GameLauncher.Tests
             using (frmGameLauncher form = Open ())
             {
                 Assert.Equal ("Resolution:", Find<Label> (form, "lblResolution").Text);
+                Assert.Equal ("English", Find<ComboBox> (form, "cmbLanguage").Text);
             }
         }
 
@@ -133,6 +136,7 @@ namespace GameLauncher.Tests
         public void SaveAndLaunchWritesTheSettingsStartsTheGameAndTheNextStartRestoresThem ()
         {
             string size;
+            SetGameLanguage ("de-DE");
             using (frmGameLauncher form = Open ())
             {
                 ComboBox resolution = Find<ComboBox> (form, "cmbResolution");
@@ -163,9 +167,10 @@ namespace GameLauncher.Tests
             using (frmGameLauncher form = Open ())
             {
                 Assert.Equal (size, Find<ComboBox> (form, "cmbResolution").Text);
-                Assert.Equal ("Off", Find<ComboBox> (form, "cmbAntialiasing").Text);
+                Assert.Equal ("Disattivato", Find<ComboBox> (form, "cmbAntialiasing").Text);
                 Assert.False (Find<CheckBox> (form, "chkFullscreen").Checked);
                 Assert.False (Find<CheckBox> (form, "chkVSync").Checked);
+                Assert.Equal ("Italiano", Find<ComboBox> (form, "cmbLanguage").Text);
             }
         }
 
