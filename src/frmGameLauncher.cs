@@ -31,10 +31,10 @@ namespace GameLauncher
         private DisplayModeCollection m_displayModes;
 
         /// <summary>
-        /// LocalTags, LocaleCommandLine and the cmbLanguage items are parallel arrays: index i must
+        /// LocaleTags, LocaleCommandLine and the cmbLanguage items are parallel arrays: index i must
         /// mean the same language in all three.
         /// </summary>
-        private string[] LocalTags = new string[] {"en-US", "fr-FR", "it-IT", "de-DE", "es-ES"};
+        private string[] LocaleTags = new string[] {"en-US", "fr-FR", "it-IT", "de-DE", "es-ES"};
         private string[] LocaleCommandLine = new string[] {"english", "french", "italian", "german", "spanish"};
 
         public frmGameLauncher ()
@@ -83,16 +83,16 @@ namespace GameLauncher
             currentKey.Close ();
 
             // Finding selected language code position
-            for (int i = 0; i < LocalTags.Length; i++)
+            for (int i = 0; i < LocaleTags.Length; i++)
             {
-                if (strCulture == LocalTags[i])
+                if (strCulture == LocaleTags[i])
                 {
                     cmbLanguage.SelectedIndex = i;
                     break;
                 }
             }
 
-            // A tag that is not in LocalTags selects English.
+            // A tag that is not in LocaleTags selects English.
             if (cmbLanguage.SelectedIndex == -1)
             {
                 cmbLanguage.SelectedIndex = 0;
@@ -225,7 +225,7 @@ namespace GameLauncher
 
         private void cmbLanguage_SelectedIndexChanged (object sender, EventArgs e)
         {
-            strCulture = LocalTags[cmbLanguage.SelectedIndex];
+            strCulture = LocaleTags[cmbLanguage.SelectedIndex];
             GlobalizeApp ();
         }
     }
