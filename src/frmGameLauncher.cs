@@ -98,8 +98,7 @@ namespace GameLauncher
                 cmbLanguage.SelectedIndex = 0;
             }
 
-            // The SelectedIndexChanged handler has already run this once.
-            GlobalizeApp ();
+            // Setting SelectedIndex has run the SelectedIndexChanged handler, which globalizes the window.
         }
 
         private void cmdCancel_Click (object sender, EventArgs e)
